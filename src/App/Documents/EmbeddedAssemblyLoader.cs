@@ -42,9 +42,10 @@ namespace App.Documents
 		}
 
 		/// <summary>
-		/// Call this before any resource lookup that depends on the embedded assembly, or that
-		/// lookup fails.
+		/// Registered when the module loads, before any resource lookup that depends on the
+		/// embedded assembly.
 		/// </summary>
+		[ModuleInitializer]
 		internal static void RegisterResourceResolver()
 		{
 			AppDomain currentDomain = AppDomain.CurrentDomain;

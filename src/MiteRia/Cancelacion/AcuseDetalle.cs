@@ -25,7 +25,7 @@ namespace MiteRia.Cancelacion
             set 
             { 
                 status = value;
-                mensaje = App.Documents.StatusMessages.GetMessage(status);
+                mensaje = App.Documents.KeyMapper.LookupPrimary(status);
             }
         }
 

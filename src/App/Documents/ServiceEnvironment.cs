@@ -1,0 +1,11 @@
+namespace App.Documents
+{
+	internal static class ServiceEnvironment
+	{
+		internal enum EnvironmentKind
+		{
+			Production,
+			Test
+		}
+	}
+}
