@@ -35,7 +35,7 @@ namespace MiteRia.srvBraladorTimbrador {
         public string pfxPassword;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="", Order=5)]
-        [System.Xml.Serialization.XmlElementAttribute("uuids")]
+        [System.Xml.Serialization.XmlElementAttribute("uuids", Namespace="")]
         public string[] uuids;
         
         public cancelaCFDIRequest() {
