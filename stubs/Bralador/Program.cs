@@ -4,13 +4,11 @@
 // the UUIDs that it cancelled in this run and signs each acuse with the PFX's key.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Net;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Threading;
-using System.Xml;
 using System.Xml.Linq;
 
 namespace Bralador
