@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net.NetworkInformation;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using App.Documents;
@@ -66,6 +67,7 @@ namespace MiteRia.Tests
             ReturnCancelacion result = Cancel(ref errorMessage, new[] { first, second, "no-es-uuid" });
 
             Assert.True(result.IsCancelado, errorMessage);
+            Assert.DoesNotContain(IPGlobalProperties.GetIPGlobalProperties().GetActiveTcpConnections(), c => c.RemoteEndPoint.Port == 8075 && c.State == TcpState.Established);
             Assert.Equal("", result.CodigoError);
             Assert.Equal(Rfc, result.AcuseBE.Rfc);
             Assert.Equal(256, Convert.FromBase64String(result.AcuseBE.Sello).Length);

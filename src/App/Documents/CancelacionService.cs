@@ -115,6 +115,14 @@ namespace App.Documents
 			}
 			finally
 			{
+				try
+				{
+					client.Close();
+				}
+				catch (Exception)
+				{
+					client.Abort();
+				}
 				client = null;
 				xml = null;
 				acuse = null;
