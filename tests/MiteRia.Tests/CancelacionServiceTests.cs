@@ -67,7 +67,7 @@ namespace MiteRia.Tests
             ReturnCancelacion result = Cancel(ref errorMessage, new[] { first, second, "no-es-uuid" });
 
             Assert.True(result.IsCancelado, errorMessage);
-            Assert.DoesNotContain(IPGlobalProperties.GetIPGlobalProperties().GetActiveTcpConnections(), c => c.RemoteEndPoint.Port == 8075 && c.State == TcpState.Established);
+            Assert.DoesNotContain(IPGlobalProperties.GetIPGlobalProperties().GetActiveTcpConnections(), c => c.RemoteEndPoint.Port == new Uri(Bralador.BraladorStub.Address).Port && c.State == TcpState.Established);
             Assert.Equal("", result.CodigoError);
             Assert.Equal(Rfc, result.AcuseBE.Rfc);
             Assert.Equal(256, Convert.FromBase64String(result.AcuseBE.Sello).Length);
