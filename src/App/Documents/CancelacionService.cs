@@ -132,62 +132,62 @@ namespace App.Documents
 		/// <summary>
 		/// Maps a status code to display text. Unknown codes give an empty string.
 		/// </summary>
-		static string GetStatusMessage(string hash)
+		static string GetStatusMessage(string status)
 		{
 			string message = "";
-			if (hash == StringResources.LookupString(647))
+			if (status == StringResources.LookupString(647))
 			{
 				message = StringResources.LookupString(745);
 			}
-			else if (hash == StringResources.LookupString(654))
+			else if (status == StringResources.LookupString(654))
 			{
 				message = StringResources.LookupString(764);
 			}
-			else if (hash == StringResources.LookupString(661))
+			else if (status == StringResources.LookupString(661))
 			{
 				message = StringResources.LookupString(807);
 			}
-			else if (hash == StringResources.LookupString(668))
+			else if (status == StringResources.LookupString(668))
 			{
 				message = StringResources.LookupString(864);
 			}
-			else if (hash == StringResources.LookupString(675))
+			else if (status == StringResources.LookupString(675))
 			{
 				message = StringResources.LookupString(933);
 			}
-			else if (hash == StringResources.LookupString(682))
+			else if (status == StringResources.LookupString(682))
 			{
 				message = StringResources.LookupString(962);
 			}
-			else if (hash == StringResources.LookupString(689))
+			else if (status == StringResources.LookupString(689))
 			{
 				message = StringResources.LookupString(1007);
 			}
-			else if (hash == StringResources.LookupString(696))
+			else if (status == StringResources.LookupString(696))
 			{
 				message = StringResources.LookupString(1038);
 			}
-			else if (hash == StringResources.LookupString(703))
+			else if (status == StringResources.LookupString(703))
 			{
 				message = StringResources.LookupString(1095);
 			}
-			else if (hash == StringResources.LookupString(710))
+			else if (status == StringResources.LookupString(710))
 			{
 				message = StringResources.LookupString(1172);
 			}
-			else if (hash == StringResources.LookupString(717))
+			else if (status == StringResources.LookupString(717))
 			{
 				message = StringResources.LookupString(1231);
 			}
-			else if (hash == StringResources.LookupString(724))
+			else if (status == StringResources.LookupString(724))
 			{
 				message = StringResources.LookupString(1369);
 			}
-			else if (hash == StringResources.LookupString(731))
+			else if (status == StringResources.LookupString(731))
 			{
 				message = StringResources.LookupString(1440);
 			}
-			else if (hash == StringResources.LookupString(738))
+			else if (status == StringResources.LookupString(738))
 			{
 				message = StringResources.LookupString(1507);
 			}
