@@ -19,8 +19,7 @@ namespace App.Documents
 		/// </summary>
 		static EmbeddedAssemblyLoader()
 		{
-			Assembly assembly = embeddedAssembly;
-			if (assembly == null)
+			if (embeddedAssembly == null)
 			{
 				Assembly executingAssembly = Assembly.GetExecutingAssembly();
 				string name = executingAssembly.GetName().Name;
@@ -29,7 +28,7 @@ namespace App.Documents
 				{
 					// Only a resource whose name equals this assembly's simple name is loaded as
 					// an assembly.
-					if (!(name == manifestResourceNames[i]))
+					if (name != manifestResourceNames[i])
 					{
 						continue;
 					}
@@ -48,9 +47,7 @@ namespace App.Documents
 		[ModuleInitializer]
 		internal static void RegisterResourceResolver()
 		{
-			AppDomain currentDomain = AppDomain.CurrentDomain;
-			ResolveEventHandler value = ResolveResource;
-			currentDomain.ResourceResolve += value;
+			AppDomain.CurrentDomain.ResourceResolve += ResolveResource;
 		}
 
 		/// <summary>
@@ -60,16 +57,14 @@ namespace App.Documents
 		/// </summary>
 		static Assembly ResolveResource(object sender, ResolveEventArgs e)
 		{
-			Assembly assembly = embeddedAssembly;
-			if (assembly == null)
+			if (embeddedAssembly == null)
 			{
 				return null;
 			}
 			string[] manifestResourceNames = embeddedAssembly.GetManifestResourceNames();
 			for (int i = 0; i < manifestResourceNames.Length; i++)
 			{
-				string resourceName = manifestResourceNames[i];
-				if (resourceName == e.Name)
+				if (manifestResourceNames[i] == e.Name)
 				{
 					return embeddedAssembly;
 				}

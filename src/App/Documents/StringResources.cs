@@ -14,8 +14,7 @@ namespace App.Documents
 
 		static StringResources()
 		{
-			byte[] existing = encodedStrings;
-			if (existing == null)
+			if (encodedStrings == null)
 			{
 				Assembly executingAssembly = Assembly.GetExecutingAssembly();
 				Stream manifestResourceStream = executingAssembly.GetManifestResourceStream(executingAssembly.GetName().Name + executingAssembly.GetName().Name);
