@@ -29,36 +29,36 @@ namespace App.Documents
 		/// </summary>
 		internal static string LookupString(int offset)
 		{
-			int num = 0;
+			int length = 0;
 			if ((encodedStrings[offset] & 128) == 0)
 			{
-				num = encodedStrings[offset];
+				length = encodedStrings[offset];
 				offset++;
 			}
 			else if ((encodedStrings[offset] & 64) == 0)
 			{
 				// For example, bytes 0x81 0x02 give a length of (0x01 << 8) | 0x02 = 258 bytes,
 				// which is 129 characters.
-				num = (encodedStrings[offset] & -129) << 8;
-				num |= encodedStrings[offset + 1];
+				length = (encodedStrings[offset] & -129) << 8;
+				length |= encodedStrings[offset + 1];
 				offset += 2;
 			}
 			else
 			{
-				num = (encodedStrings[offset] & -193) << 24;
-				num |= encodedStrings[offset + 1] << 16;
-				num |= encodedStrings[offset + 2] << 8;
-				num |= encodedStrings[offset + 3];
+				length = (encodedStrings[offset] & -193) << 24;
+				length |= encodedStrings[offset + 1] << 16;
+				length |= encodedStrings[offset + 2] << 8;
+				length |= encodedStrings[offset + 3];
 				offset += 4;
 			}
 			// A zero length gives an empty string without reading any further bytes.
-			if (num < 1)
+			if (length < 1)
 			{
 				return string.Empty;
 			}
 			// The length counts bytes, not characters. Interning makes repeated lookups share one
 			// instance.
-			return string.Intern(Encoding.Unicode.GetString(encodedStrings, offset, num));
+			return string.Intern(Encoding.Unicode.GetString(encodedStrings, offset, length));
 		}
 	}
 }
